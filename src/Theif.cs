@@ -38,6 +38,8 @@ public class Theif : MonoBehaviour {
 		Animation ();
 		CheckTarget();
 		MoveToTraget();
+		Balance();
+		DisplayText();
 	}
 
 	void Animation()

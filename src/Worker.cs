@@ -48,6 +48,8 @@ public class Worker : MonoBehaviour {
 		CheckTarget();
 		MoveToTraget();
 		Animation ();
+		Balance();
+		DisplayText();
 	}
 
 	void Animation()

@@ -117,11 +117,9 @@ public class Host
 		List<Collider2D> colliders = new List<Collider2D>();
 		foreach(GameObject live in GameObject.m_oLive)
 		{
-			if(live.GetComponent<Collider2D>() != null)
-			{
-				colliders.Add(live.GetComponent<Collider2D>());
-			}
+			colliders.Add(live.GetComponent<Collider2D>());
 		}
+		colliders.RemoveAll(c => c == null);
 		for(int i = 0; i < colliders.Count; i++)
 		{
 			for(int j = i + 1; j < colliders.Count; j++)

@@ -11,7 +11,7 @@ public class Theif : MonoBehaviour {
 	
 	private int m_iEarnRate;
 	private int m_iSeed;
-	private float m_iBalance;
+	private float m_fBalance;
 	
 	private bool	m_bShowmoney;
 	private bool	m_bShowEarn;
@@ -30,7 +30,7 @@ public class Theif : MonoBehaviour {
 		// example 10 times 3 starts the balance at 30.
 		m_iEarnRate = Random.Range (5, 20);
 		m_iSeed = Random.Range (2, 4);
-		m_iBalance = m_iEarnRate * m_iSeed;
+		m_fBalance = m_iEarnRate * m_iSeed;
 	}
 	
 	// Update is called once per frame
@@ -156,7 +156,7 @@ public class Theif : MonoBehaviour {
 		timer += Time.deltaTime;
 		if(timer > 1)
 		{
-			m_iBalance += m_iEarnRate;
+			m_fBalance += m_iEarnRate;
 			timer = 0;
 		}
 	}
@@ -169,7 +169,7 @@ public class Theif : MonoBehaviour {
 	{
 		if(m_bShowmoney)
 		{
-			int balance = (int)m_iBalance;
+			int balance = (int)m_fBalance;
 			m_oTextMesh.text = "$" + balance.ToString();
 		}
 		else if(m_bShowEarn)

@@ -10,7 +10,7 @@ public class Worker : MonoBehaviour {
 
 	private int m_iEarnRate;
 	private int m_iSeed;
-	private float m_iBalance;
+	private float m_fBalance;
 	
 	private bool	m_bShowmoney;
 	private bool	m_bShowEarn;
@@ -37,7 +37,7 @@ public class Worker : MonoBehaviour {
 		// Workers start with a larger multiplier than the thief, 4 to 7, so a balance of 10 times
 		// 5 gives 50.
 		m_iSeed = Random.Range (4, 8);
-		m_iBalance = m_iEarnRate * m_iSeed;
+		m_fBalance = m_iEarnRate * m_iSeed;
 		// Each worker keeps one speed from 0.01 to 0.015 per frame, below the 0.3 dead zone so it
 		// still settles.
 		m_oVelocity = new Vector3(Random.Range(0.01f,0.015f),0,0);
@@ -135,7 +135,7 @@ public class Worker : MonoBehaviour {
 		timer += Time.deltaTime;
 		if(timer > 1)
 		{
-			m_iBalance += m_iEarnRate;
+			m_fBalance += m_iEarnRate;
 			timer = 0;
 		}
 	}
@@ -147,7 +147,7 @@ public class Worker : MonoBehaviour {
 	{
 		if(m_bShowmoney)
 		{
-			int balance = (int)m_iBalance;
+			int balance = (int)m_fBalance;
 			m_oTextMesh.text = "$" + balance.ToString();
 		}
 		else if(m_bShowEarn)

@@ -10,7 +10,7 @@ public class Theif : MonoBehaviour {
 	public GameObject m_oCamera;
 	
 	private int m_iEarnRate;
-	private int m_iSeed;
+	private int m_iMultiplier;
 	private float m_fBalance;
 	
 	private bool	m_bShowmoney;
@@ -29,8 +29,8 @@ public class Theif : MonoBehaviour {
 		// Int ranges exclude the maximum, so the rate is 5 to 19 and the multiplier 2 or 3; for
 		// example 10 times 3 starts the balance at 30.
 		m_iEarnRate = Random.Range (5, 20);
-		m_iSeed = Random.Range (2, 4);
-		m_fBalance = m_iEarnRate * m_iSeed;
+		m_iMultiplier = Random.Range (2, 4);
+		m_fBalance = m_iEarnRate * m_iMultiplier;
 	}
 	
 	// Update is called once per frame

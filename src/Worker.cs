@@ -9,7 +9,7 @@ public class Worker : MonoBehaviour {
 	SpriteRenderer spriteRenderer; 
 
 	private int m_iEarnRate;
-	private int m_iSeed;
+	private int m_iMultiplier;
 	private float m_fBalance;
 	
 	private bool	m_bShowmoney;
@@ -36,8 +36,8 @@ public class Worker : MonoBehaviour {
 		m_iEarnRate = Random.Range (5, 20);
 		// Workers start with a larger multiplier than the thief, 4 to 7, so a balance of 10 times
 		// 5 gives 50.
-		m_iSeed = Random.Range (4, 8);
-		m_fBalance = m_iEarnRate * m_iSeed;
+		m_iMultiplier = Random.Range (4, 8);
+		m_fBalance = m_iEarnRate * m_iMultiplier;
 		// Each worker keeps one speed from 0.01 to 0.015 per frame, below the 0.3 dead zone so it
 		// still settles.
 		m_oVelocity = new Vector3(Random.Range(0.01f,0.015f),0,0);

@@ -174,8 +174,7 @@ public class Theif : MonoBehaviour {
 		}
 		else if(m_bShowEarn)
 		{
-			int earnrate = m_iEarnRate;
-			m_oTextMesh.text = "$" + earnrate.ToString() +"/h";
+			m_oTextMesh.text = "$" + m_iEarnRate.ToString() +"/h";
 		}
 	}
 	/// <summary>

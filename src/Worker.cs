@@ -31,8 +31,8 @@ public class Worker : MonoBehaviour {
 		
 		spriteRenderer = renderer as SpriteRenderer;
 		m_oTextMesh.text = string.Empty;
-		// Int Range(0, 2) returns 0 or 1, matching the two colour slots.
-		spriteRenderer.color = RandomColor [Random.Range (0, 2)];
+		// Int Range(0, ColorSize) returns 0 or 1, one of the two colour slots.
+		spriteRenderer.color = RandomColor [Random.Range (0, ColorSize)];
 		m_iEarnRate = Random.Range (5, 20);
 		// Workers start with a larger multiplier than the thief, 4 to 7, so a balance of 10 times
 		// 5 gives 50.

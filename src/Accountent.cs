@@ -18,7 +18,7 @@ public class Accountent : MonoBehaviour {
 	void Update () {
 		Animation ();
 		CheckTarget();
-		MoveToTraget();
+		MoveToTarget();
 	}
 	/// <summary>
 	/// The frame comes from time since level load, so every instance with the same rate shows the
@@ -40,7 +40,7 @@ public class Accountent : MonoBehaviour {
 			HasTarget = true;
 		}
 	}
-	void MoveToTraget()
+	void MoveToTarget()
 	{
 		// The 0.3 dead zone is wider than the 0.02 step, so the walker settles instead of
 		// overshooting back and forth.

@@ -37,7 +37,7 @@ public class Theif : MonoBehaviour {
 	void Update () {
 		Animation ();
 		CheckTarget();
-		MoveToTraget();
+		MoveToTarget();
 		Balance();
 		DisplayText();
 	}
@@ -65,7 +65,7 @@ public class Theif : MonoBehaviour {
 			}
 		}
 	}
-	void MoveToTraget()
+	void MoveToTarget()
 	{
 		// The label gets a fixed x scale by direction here, which overrides the flip made when the
 		// target was chosen.

@@ -46,7 +46,7 @@ public class Worker : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		CheckTarget();
-		MoveToTraget();
+		MoveToTarget();
 		Animation ();
 		Balance();
 		DisplayText();
@@ -75,7 +75,7 @@ public class Worker : MonoBehaviour {
 			}
 		}
 	}
-	void MoveToTraget()
+	void MoveToTarget()
 	{
 		if((m_oTarget.x - transform.position.x) > 0.3f)
 		{
